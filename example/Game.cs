@@ -53,14 +53,13 @@ public static class Game
         else if (line == "start") player.UnFreeze();
         else if (line == "pause") player.Pause();
         else if (line == "stop") Input.horizontal = 0;
-        else if (line == "left") (Input.horizontal, Input.keyDown) = (-1, KeyCode.LeftArrow);
-        else if (line == "right") (Input.horizontal, Input.keyDown) = (1, KeyCode.RightArrow);
+        else if (line == "left") Input.horizontal = -1;
+        else if (line == "right") Input.horizontal = 1;
         else if (line.StartsWith("wait ") && Time.timeScale > 0)
         {
             for (double t = double.Parse(line[5..]); t > 0.01; t -= Time.deltaTime)
             {
                 player.gameObject.SendMessage("FixedUpdate");
-                Input.keyDown = null;
             }
         }
         else if (falling && line == "catch") player.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D { collider = falling.AddComponent<Collider2D>() });

@@ -42,12 +42,12 @@ public class Player : MonoBehaviour
     void FixedUpdate()
     {
         float moveholizonal = Input.GetAxisRaw("Horizontal") * speed;
-        if (Input.GetKeyDown(KeyCode.RightArrow))
+        if (Input.GetKey(KeyCode.RightArrow))
         {
             GetComponent<Animator>().SetBool("isWalking", true);
             transform.localRotation = Quaternion.Euler(0, 0, 0);
         }
-        if (Input.GetKeyDown(KeyCode.LeftArrow))
+        if (Input.GetKey(KeyCode.LeftArrow))
         {
             GetComponent<Animator>().SetBool("isWalking", true);
             transform.localRotation = Quaternion.Euler(0, 180, 0);

@@ -78,7 +78,6 @@ public enum KeyCode { LeftArrow, RightArrow }
 public static class Input
 {
     public static float horizontal;
-    public static KeyCode? keyDown;
     public static float GetAxisRaw(string axisName) => horizontal;
-    public static bool GetKeyDown(KeyCode key) => keyDown == key;
+    public static bool GetKey(KeyCode key) => horizontal == (key == KeyCode.RightArrow ? 1 : -1);
 }

@@ -25,6 +25,7 @@ public class GameTests
         Assert.Contains(" 4 facing 0 walking True", Game.Do("wait 1"));
         Game.Do("stop");
         Assert.Contains(" 0 facing 0 walking False", Game.Do("wait 1"));
+        Assert.Contains("-4 facing 180 walking True", Play("start", "pause", "left", "pause", "wait 1"));
     }
 
     [Fact]
