@@ -41,7 +41,7 @@ public class Player : MonoBehaviour
     }
     void FixedUpdate()
     {
-        float moveholizonal = Input.GetAxisRaw("Horizontal") * speed;
+        float moveHorizontal = Input.GetAxisRaw("Horizontal") * speed;
         if (Input.GetKey(KeyCode.RightArrow))
         {
             GetComponent<Animator>().SetBool("isWalking", true);
@@ -52,11 +52,11 @@ public class Player : MonoBehaviour
             GetComponent<Animator>().SetBool("isWalking", true);
             transform.localRotation = Quaternion.Euler(0, 180, 0);
         }
-        if (moveholizonal == 0)
+        if (moveHorizontal == 0)
         {
             GetComponent<Animator>().SetBool("isWalking", false);
         }
-        GetComponent<Rigidbody2D>().velocity = new Vector2(moveholizonal, 0);
+        GetComponent<Rigidbody2D>().velocity = new Vector2(moveHorizontal, 0);
         timeLeft -= Time.deltaTime;
         if (timeLeft < 0)
         {
